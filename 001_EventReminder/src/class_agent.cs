@@ -16,7 +16,7 @@ public class class_agent
     /// </summary>
     const byte BalloonOn = 1;
 
-    public AgentObjects.Agent ctl_agent;
+    public AgentObjects.Agent ctl_agent = new AgentObjects.Agent();
     public IAgentCtlCharacterEx obj_char_ex;
 
     IAgentCtlRequest hide_request;
@@ -33,6 +33,11 @@ public class class_agent
 
     public bool speak_stop_actions;
     private bool use_SAPI5;
+
+    public class_agent()
+    {
+        ctl_agent.RequestComplete += new _AgentEvents_RequestCompleteEventHandler(ctl_agent_RequestComplete);
+    }
 
     #region AgentObjects
     public void Show(bool bFast)

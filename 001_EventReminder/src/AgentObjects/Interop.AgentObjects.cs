@@ -5,6 +5,22 @@ using System.Security;
 
 namespace AgentObjects
 {
+    [Guid("F5BE8BD3-7DE6-11D0-91FE-00C04FD701A5")]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    [TypeIdentifier]
+    [ComImport]
+    public interface IAgentCtlBalloon
+    {
+    }
+
+    [Guid("F5BE8BD9-7DE6-11D0-91FE-00C04FD701A5")]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    [TypeIdentifier]
+    [ComImport]
+    public interface IAgentCtlCharacter
+    {
+    }
+
     [Guid("822DB1C0-8879-11D1-9EC6-00C04FD7081F")]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     [TypeIdentifier]

@@ -188,4 +188,99 @@ namespace TaskScheduler
         [return: MarshalAs(UnmanagedType.Interface)]
         ITrigger Create([In] _TASK_TRIGGER_TYPE2 Type);
     }
+
+    /// <summary>
+    /// Representa a enumeração _TASK_LOGON_TYPE
+    /// </summary>
+    [TypeIdentifier("e34cb9f1-c7f7-424c-be29-027dcc09363a", "TaskScheduler._TASK_LOGON_TYPE")]
+    public enum _TASK_LOGON_TYPE
+    {
+        TASK_LOGON_NONE = 0,
+        TASK_LOGON_PASSWORD = 1,
+        TASK_LOGON_S4U = 2,
+        TASK_LOGON_INTERACTIVE_TOKEN = 3,
+        TASK_LOGON_GROUP = 4,
+        TASK_LOGON_SERVICE_ACCOUNT = 5,
+        TASK_LOGON_INTERACTIVE_TOKEN_OR_PASSWORD = 6
+    }
+
+    /// <summary>
+    /// Representa a enumeração _TASK_TRIGGER_TYPE2
+    /// </summary>
+    [TypeIdentifier("e34cb9f1-c7f7-424c-be29-027dcc09363a", "TaskScheduler._TASK_TRIGGER_TYPE2")]
+    public enum _TASK_TRIGGER_TYPE2
+    {
+        TASK_TRIGGER_EVENT = 0,
+        TASK_TRIGGER_TIME = 1,
+        TASK_TRIGGER_DAILY = 2,
+        TASK_TRIGGER_WEEKLY = 3,
+        TASK_TRIGGER_MONTHLY = 4,
+        TASK_TRIGGER_MONTHLYDOW = 5,
+        TASK_TRIGGER_IDLE = 6,
+        TASK_TRIGGER_REGISTRATION = 7,
+        TASK_TRIGGER_BOOT = 8,
+        TASK_TRIGGER_LOGON = 9,
+        TASK_TRIGGER_SESSION_STATE_CHANGE = 11
+    }
+
+    /// <summary>
+    /// Representa a interface IAction
+    /// </summary>
+    [Guid("BAE54997-48B1-4CBE-9965-D6BE263EBEA4")]
+    [TypeIdentifier]
+    [ComImport]
+    public interface IAction
+    {
+    }
+
+    /// <summary>
+    /// Representa a interface ITrigger
+    /// </summary>
+    [Guid("09941815-EA89-4B5B-89E0-2A773801FAC3")]
+    [TypeIdentifier]
+    [ComImport]
+    public interface ITrigger
+    {
+    }
+
+    /// <summary>
+    /// Representa a interface ITaskDefinition
+    /// </summary>
+    [Guid("F5BC8FC5-536D-4F77-B852-FBC1356FDEB6")]
+    [TypeIdentifier]
+    [ComImport]
+    public interface ITaskDefinition
+    {
+        [DispId(1)]
+        IRegistrationInfo RegistrationInfo { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(2)]
+        ITriggerCollection Triggers { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(7)]
+        ITaskSettings Settings { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(12)]
+        IPrincipal Principal { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(13)]
+        IActionCollection Actions { [return: MarshalAs(UnmanagedType.Interface)] get; }
+    }
+
+    /// <summary>
+    /// Representa a interface ITaskFolder
+    /// </summary>
+    [Guid("8CFAC062-A080-4C15-9A88-AA7C2AF80DFC")]
+    [TypeIdentifier]
+    [ComImport]
+    public interface ITaskFolder
+    {
+        /// <summary>
+        /// Saves the definition under Path in this folder; flags take TASK_CREATION values, and
+        /// the registered task comes back.
+        /// </summary>
+        [DispId(11)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        object RegisterTaskDefinition([In, MarshalAs(UnmanagedType.BStr)] string Path, [In, MarshalAs(UnmanagedType.Interface)] ITaskDefinition pDefinition, [In] int flags, [In, MarshalAs(UnmanagedType.Struct)] object UserId, [In, MarshalAs(UnmanagedType.Struct)] object password, [In] _TASK_LOGON_TYPE LogonType, [In, MarshalAs(UnmanagedType.Struct), Optional] object sddl);
+    }
 }
