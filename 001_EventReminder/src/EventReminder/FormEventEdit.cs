@@ -118,7 +118,7 @@ namespace EventReminder
 			textBox_read_message.Text = the_event.message_to_read;
 			// Only month and day are stored. The current year is added just so the picker,
 			// formatted MM/dd, can show the date.
-			dateTimePicker.Text = new DateTime(DateTime.Now.Year, the_event.date.month, the_event.date.day).ToShortDateString();
+			dateTimePicker.Value = new DateTime(DateTime.Now.Year, the_event.date.month, the_event.date.day);
 			// Setting Value outside the control's range of 0 to 345 throws.
 			numericUpDown_day_before.Value = the_event.day_before;
 
