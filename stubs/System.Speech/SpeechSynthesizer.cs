@@ -12,7 +12,7 @@ namespace System.Speech.Synthesis
 		public ReadOnlyCollection<InstalledVoice> GetInstalledVoices()
 		{
 			List<InstalledVoice> voices = new List<InstalledVoice>();
-			string file = Path.Combine(Path.GetDirectoryName(typeof(SpeechSynthesizer).Assembly.Location), "voices.txt");
+			string file = Path.Combine(Path.GetDirectoryName(new Uri(typeof(SpeechSynthesizer).Assembly.CodeBase).LocalPath), "voices.txt");
 			if (File.Exists(file))
 				foreach (string name in File.ReadAllLines(file))
 					if (name.Trim() != "")

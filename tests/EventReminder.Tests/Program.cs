@@ -74,7 +74,10 @@ namespace EventReminder.Tests
 
 		public static T get<T>(object owner, string field)
 		{
-			return (T)owner.GetType().GetField(field, Private).GetValue(owner);
+			Type type = owner.GetType();
+			while (type.GetField(field, Private) == null)
+				type = type.BaseType;
+			return (T)type.GetField(field, Private).GetValue(owner);
 		}
 
 		public T control<T>(string field)
@@ -123,7 +126,12 @@ namespace EventReminder.Tests
 				if (text != null)
 					messages.Add((string)text.GetValue(open));
 				Action<Form> next = dialog_answers.Count > 0 ? dialog_answers.Dequeue() : delegate(Form f) { f.Close(); };
-				open.BeginInvoke(next, open);
+				// A failed answer closes its dialog, so the test goes on to fail rather than wait.
+				open.BeginInvoke((Action)delegate
+				{
+					try { next(open); }
+					catch (Exception failure) { messages.Add(failure.ToString()); open.Close(); }
+				});
 				return;
 			}
 		}

@@ -1161,7 +1161,7 @@ namespace EventReminder
                     // "C:\App\chars\a.acs" gives "\chars\a.acs", and the next step turns that into
                     // "chars\a.acs".
                     sFilename = sFilename.Substring(appDir.Length); // make relative path, remove app dir
-                    if (sFilename.StartsWith("\\") || sFilename.StartsWith("//"))
+                    if (sFilename.StartsWith("\\") || sFilename.StartsWith("/"))
                         sFilename = sFilename.Substring(1);
                 }
                 // Picking the same file returns early, so the agent is not unloaded and reloaded.
