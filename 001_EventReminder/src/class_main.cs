@@ -75,7 +75,7 @@ public class class_main
 
     /// <summary>
     /// Speaks the welcome message and every reminder that is due, or the no-event text, then ends
-    /// the program through the main window's closing.
+    /// the program through the main window's closing, which saves the options.
     /// </summary>
     public void event_dates_check()
     {
@@ -102,7 +102,8 @@ public class class_main
         // The last speech is protected, so the unload at closing waits until it is finished.
         for (int i = 0; i < speeches.Count; i++)
             clagent.speak(speeches[i], i == speeches.Count - 1);
-        FormMain.current_form_main.Close();
+        // Closed once Load has returned: a window closed inside its own Load is not ended cleanly.
+        FormMain.current_form_main.BeginInvoke(new MethodInvoker(FormMain.current_form_main.Close));
     }
 
     string welcome_message()

@@ -96,6 +96,10 @@ namespace EventReminder
             // The designer client size is tall enough to lay out every panel apart. At run time
             // the panels are stacked, so the height is cut to fit one 440-pixel panel.
             this.Height = 470;
+            // Under Mono, changing ShowInTaskbar once the window exists recreates it and raises
+            // Load again, so the /run mode, which hides it from the taskbar in Load, sets it here.
+            string[] args = System.Environment.GetCommandLineArgs();
+            ShowInTaskbar = !(args.Length > 1 && args[1] == "/run");
         }
         protected override void Dispose(bool disposing)
 		{
