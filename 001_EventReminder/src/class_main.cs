@@ -211,7 +211,9 @@ public class class_main
     /// </summary>
     void update_calendar()
     {
-        FormMain.current_form_main.monthCalendar.AnnuallyBoldedDates = events.ConvertAll(delegate(single_event the_event) { return new DateTime(2000, the_event.date.month, the_event.date.day); }).ToArray();
+        MonthCalendar calendar = FormMain.current_form_main.monthCalendar;
+        calendar.AnnuallyBoldedDates = events.ConvertAll(delegate(single_event the_event) { return new DateTime(2000, the_event.date.month, the_event.date.day); }).ToArray();
+        calendar.UpdateBoldedDates();
     }
 
     void save_events()

@@ -8,7 +8,7 @@ namespace EventReminder.Tests
 {
 	public class EventTests
 	{
-		static single_event new_event(string name, string description, int month, int day)
+		internal static single_event new_event(string name, string description, int month, int day)
 		{
 			single_event the_event = new single_event();
 			the_event.name = name;

@@ -151,11 +151,7 @@ namespace EventReminder.Tests
 		static single_event in_days(string name, int days)
 		{
 			DateTime date = DateTime.Today.AddDays(days);
-			single_event the_event = new single_event();
-			the_event.name = name;
-			the_event.event_description = name + "'s birthday";
-			the_event.message_to_read = "Happy birthday " + name;
-			the_event.date = new date_event(date.Month, date.Day);
+			single_event the_event = EventTests.new_event(name, name + "'s birthday", date.Month, date.Day);
 			the_event.day_before = 3;
 			return the_event;
 		}
@@ -174,7 +170,7 @@ namespace EventReminder.Tests
 				program.close();
 
 				string output = run(program);
-				Assert.Contains("Agent: speaks \\Vol=65535\\Hello\nAgent: speaks \\Vol=65535\\Happy birthday Ann\nAgent: speaks \\Vol=65535\\2 days before Bob's birthday\n", output);
+				Assert.Contains("Agent: speaks \\Vol=65535\\Hello\nAgent: speaks \\Vol=65535\\Today is Ann's birthday\nAgent: speaks \\Vol=65535\\2 days before Bob's birthday\n", output);
 				Assert.DoesNotContain("Cid", output);
 				Assert.DoesNotContain("No events", output);
 				Assert.EndsWith("Agent: character unique_agent unloaded\n", output);
