@@ -229,7 +229,7 @@ public class class_agent
             return;
 
         // Clears only the balloon bit and keeps the rest of the style unchanged.
-        obj_char_ex.Balloon.Style = obj_char_ex.Balloon.Style & unchecked((byte)~BalloonOn);
+        obj_char_ex.Balloon.Style = obj_char_ex.Balloon.Style & ~BalloonOn;
     }
 
     public void change_tts_engine_from_description(string tts_engine_description)
@@ -360,8 +360,10 @@ public class class_agent
     /// </summary>
     public void speak(string text, bool dont_close_if_not_finished)
     {
-        agent_being_speaking = dont_close_if_not_finished;
+        speak_request = null;
         speak(text);
+        // Only a speech that was started can complete, so only then is there anything to wait for.
+        agent_being_speaking = dont_close_if_not_finished && speak_request != null;
     }
 
     /// <summary>

@@ -97,7 +97,7 @@ public class class_main
         if (!event_due && options.play_message_if_noevent_at_windows_startup)
             speeches.Add(options.no_event_speech);
 
-        // speak() skips an empty text, and a protected one would then never end.
+        // speak() skips an empty text, so the protection goes to the last text that is spoken.
         speeches.RemoveAll(delegate(string text) { return text == ""; });
         // The last speech is protected, so the unload at closing waits until it is finished.
         for (int i = 0; i < speeches.Count; i++)

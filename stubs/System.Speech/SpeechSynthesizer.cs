@@ -7,8 +7,12 @@ using System.IO;
 
 namespace System.Speech.Synthesis
 {
-	public class SpeechSynthesizer
+	public class SpeechSynthesizer : IDisposable
 	{
+		public void Dispose()
+		{
+		}
+
 		public ReadOnlyCollection<InstalledVoice> GetInstalledVoices()
 		{
 			List<InstalledVoice> voices = new List<InstalledVoice>();

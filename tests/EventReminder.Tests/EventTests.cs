@@ -83,6 +83,7 @@ namespace EventReminder.Tests
 					shown = Program.get<TextBox>(dialog, "textBox_name").Text;
 					set(dialog, "textBox_name", "Anna");
 					save(dialog);
+					save(dialog);
 					dialog.Close();
 				});
 				program.click("button_edit_selected");
@@ -109,6 +110,9 @@ namespace EventReminder.Tests
 					Program.get<Button>(dialog, "button_next").PerformClick();
 					next_enabled = Program.get<Button>(dialog, "button_next").Enabled;
 					set(dialog, "textBox_event", "Bob's party");
+					save(dialog);
+					Program.get<Button>(dialog, "button_prev").PerformClick();
+					Program.get<Button>(dialog, "button_next").PerformClick();
 					save(dialog);
 					dialog.Close();
 				});

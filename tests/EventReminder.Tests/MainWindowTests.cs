@@ -28,7 +28,15 @@ namespace EventReminder.Tests
 				}
 
 				program.control<CheckBox>("checkBox_welcome_message_at_startup").Checked = false;
+				// A protected speech that is never spoken leaves nothing for the closing to wait on.
+				bool waited = false;
+				Timer release = new Timer { Interval = 3000 };
+				release.Tick += delegate { waited = true; release.Stop(); form.the_main.clagent.speak("", false); };
+				release.Start();
+				form.the_main.clagent.speak("", true);
 				program.close();
+				release.Dispose();
+				Assert.False(waited);
 				Assert.Contains("Agent: character unique_agent unloaded", program.agent.ToString());
 
 				program.start();

@@ -416,6 +416,10 @@ namespace EventReminder
 				// entry is replaced rather than duplicated.
 				FormMain.current_form_main.the_main.remove_event(old_event);
 				FormMain.current_form_main.the_main.add_event(the_event);
+				// The saved event is the one a later Save replaces, also after paging back to it.
+				old_event = the_event;
+				if (array_single_event != null)
+					array_single_event[index_array_single_event] = the_event;
 			}
 
 

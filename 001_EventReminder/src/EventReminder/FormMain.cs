@@ -1052,7 +1052,7 @@ namespace EventReminder
 
                 // Windows 8 reports 6.2. On Windows 7 (6.1) the SAPI 4 and SAPI 5 controls both
                 // stay visible; on Vista (6.0) only SAPI 4 does.
-                if (os.Version.Major >= 6 && os.Version.Minor >= 2) //win 8 or newer
+                if (os.Version.Major > 6 || (os.Version.Major == 6 && os.Version.Minor >= 2)) //win 8 or newer
                 {
                     groupBoxSapi4.Hide();
                     labelSAPI4Voices.Hide();
@@ -1275,6 +1275,7 @@ namespace EventReminder
                 if (voice.VoiceInfo.Name == comboBox_sapi5_voices.Text)
                     the_main.clagent.change_tts_engine(voice.VoiceInfo.Name);
             }
+            speech.Dispose();
          
             button_ok.Enabled = true;
         }
@@ -1294,6 +1295,7 @@ namespace EventReminder
                    comboBox_sapi5_voices.Items.Add(voice.VoiceInfo.Name);
 
             }
+            speech.Dispose();
 
             // On a DropDownList combo, assigning Text selects the item with that text. A name not
             // in the list leaves no item selected.
@@ -1376,6 +1378,7 @@ namespace EventReminder
 			switch (Col.Count)
 			{
 				case 0 :
+					form_event_edit.Dispose();
 					return;
 				case 1 :
 					// Lookup relies on the column order: name in Text, then SubItems[1] and
@@ -1391,12 +1394,14 @@ namespace EventReminder
 					break;
 			}
 			form_event_edit.ShowDialog();
+			form_event_edit.Dispose();
 		}
 
 		private void button_add_Click(object sender, System.EventArgs e)
 		{
 			FormEventEdit form_event_edit = new FormEventEdit();
 			form_event_edit.ShowDialog();
+			form_event_edit.Dispose();
 		}
 
 		private void button_remove_selected_Click(object sender, System.EventArgs e)
