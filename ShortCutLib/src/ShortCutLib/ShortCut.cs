@@ -85,32 +85,23 @@ namespace ShortCutLib
 			}
 		}
 
-		/// <summary>
-		/// Marshals the bool as one byte to match the native return type.
-		/// </summary>
-		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool CreateLink()
 		{
 			// Copies each property into unmanaged UTF-16 memory; a null property gives a null
 			// pointer rather than an empty string.
-			IntPtr intPtr = Marshal.StringToCoTaskMemUni(FilePath);
-			IntPtr intPtr2 = intPtr;
-			IntPtr intPtr3 = Marshal.StringToCoTaskMemUni(LnkPath);
-			IntPtr intPtr4 = intPtr3;
-			IntPtr intPtr5 = Marshal.StringToCoTaskMemUni(LnkDesc);
-			IntPtr intPtr6 = intPtr5;
-			IntPtr intPtr7 = Marshal.StringToCoTaskMemUni(WorkDir);
-			IntPtr intPtr8 = intPtr7;
-			IntPtr intPtr9 = Marshal.StringToCoTaskMemUni(Args);
-			IntPtr intPtr10 = intPtr9;
+			IntPtr pszFilePath = Marshal.StringToCoTaskMemUni(FilePath);
+			IntPtr pszLnkPath = Marshal.StringToCoTaskMemUni(LnkPath);
+			IntPtr pszDesc = Marshal.StringToCoTaskMemUni(LnkDesc);
+			IntPtr pszWorkDir = Marshal.StringToCoTaskMemUni(WorkDir);
+			IntPtr pszArgs = Marshal.StringToCoTaskMemUni(Args);
 			// The five buffers must stay allocated until _CreateLink returns, and it has to finish
 			// with them by then because they are freed right after.
-			int result = _CreateLink((ushort*)(void*)intPtr2, (ushort*)(void*)intPtr4, (ushort*)(void*)intPtr6, (ushort*)(void*)intPtr8, (ushort*)(void*)intPtr10, ShowCmd);
-			Marshal.FreeCoTaskMem(intPtr2);
-			Marshal.FreeCoTaskMem(intPtr4);
-			Marshal.FreeCoTaskMem(intPtr6);
-			Marshal.FreeCoTaskMem(intPtr8);
-			Marshal.FreeCoTaskMem(intPtr10);
+			int result = _CreateLink((ushort*)pszFilePath, (ushort*)pszLnkPath, (ushort*)pszDesc, (ushort*)pszWorkDir, (ushort*)pszArgs, ShowCmd);
+			Marshal.FreeCoTaskMem(pszFilePath);
+			Marshal.FreeCoTaskMem(pszLnkPath);
+			Marshal.FreeCoTaskMem(pszDesc);
+			Marshal.FreeCoTaskMem(pszWorkDir);
+			Marshal.FreeCoTaskMem(pszArgs);
 			// Only a status of zero counts as success, so positive non-zero codes are reported as
 			// failure too.
 			return result == 0;
