@@ -1553,8 +1553,7 @@ namespace EventReminder
 			balloon_help.Caption = "Event(s)"; 
 			balloon_help.Content = event_str;
 			balloon_help.Icon = this.Icon;
-			Point p =Cursor.Position;
-			balloon_help.AnchorPoint = p;
+			balloon_help.AnchorPoint = Cursor.Position;
 			balloon_help.EnableTimeout = true;
 			balloon_help.Timeout = 2000;
 			balloon_help.Show();
@@ -1564,9 +1563,8 @@ namespace EventReminder
 		{
 			LinkLabel lbl = (LinkLabel)sender;
 			lbl.LinkVisited = true;
-			string a = lbl.Text;
 			// With the "mailto:" prefix, the shell opens the user's default mail handler.
-			System.Diagnostics.Process.Start("mailto:" + a); //set the user's default e-mail
+			System.Diagnostics.Process.Start("mailto:" + lbl.Text); //set the user's default e-mail
 		}
 	}	
 }
